@@ -148,6 +148,9 @@ namespace RealyBoard
             int top;
             int left;
 
+            // Autoscaling in InitializeComponent resizes the window before the array is filled.
+            if (checkBoxes[checkBoxes.Length - 1] == null) return;
+
             // The buttons form a grid of 4 columns by 2 rows with gaps around and between them. At
             // client size 324x64: width = (324 - 20) / 4 = 76 and height = (64 - 12) / 2 = 26. The
             // second row then starts at 2*4 + 26 = 34.
