@@ -25,7 +25,7 @@ namespace RealyBoard
         private const string CmdRepState = "RepState";
         private const string CmdRepInState = "RepInState";
         private const string CmdRepNames = "RepNames";
-        private const string CmdRepAstab = "RepCount";
+        private const string CmdRepAstab = "RepAstab";
         private const string CmdRepCount = "RepCount";
 
         public enum ActionToReport
@@ -275,19 +275,16 @@ namespace RealyBoard
 
         public string ParseCommand(string command)
         {
-            // Every command name is 8 characters. A command needs a space and arguments after the
-            // name, so a bare "GetState" gets no reply; "GetState 0" is needed.
+            // Every command name is 8 characters. Arguments follow after a space; a bare command
+            // such as "GetState" gets no arguments, which GetNames, GetAstab, GetCount and GetState
+            // accept.
             if (command.Length < 8)
             {
                 return null;
             }
             string[] parts = command.Split(new[] { ' ' }, 2);
-            if (parts.Length != 2)
-            {
-                return null;
-            }
             string cmd = parts[0];
-            string args = parts[1];
+            string args = parts.Length == 2 ? parts[1] : "";
             switch (cmd)
             {
                 case CmdSetPressed:
