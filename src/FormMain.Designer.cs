@@ -387,7 +387,7 @@ namespace RealyBoard
             this.numericUpDownSettingsServerTcpPort.Name = "numericUpDownSettingsServerTcpPort";
             this.numericUpDownSettingsServerTcpPort.Size = new System.Drawing.Size(110, 20);
             this.numericUpDownSettingsServerTcpPort.TabIndex = 4;
-            this.numericUpDownSettingsServerTcpPort.ValueChanged += new System.EventHandler(this.serverSettings_Changed);
+            this.numericUpDownSettingsServerTcpPort.ValueChanged += new System.EventHandler(this.numericUpDownSettingsServerTcpPort_ValueChanged);
             // 
             // labelServerPassword
             // 
@@ -403,7 +403,7 @@ namespace RealyBoard
             this.textBoxSettingsServerPassword.Size = new System.Drawing.Size(186, 20);
             this.textBoxSettingsServerPassword.TabIndex = 5;
             this.textBoxSettingsServerPassword.UseSystemPasswordChar = true;
-            this.textBoxSettingsServerPassword.TextChanged += new System.EventHandler(this.serverSettings_Changed);
+            this.textBoxSettingsServerPassword.TextChanged += new System.EventHandler(this.textBoxSettingsServerPassword_TextChanged);
             // 
             // dataGridViewRelays
             // 

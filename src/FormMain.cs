@@ -567,9 +567,13 @@ namespace RealyBoard
             ApplySettings();
         }
 
-        private void serverSettings_Changed(object sender, EventArgs e)
+        private void numericUpDownSettingsServerTcpPort_ValueChanged(object sender, EventArgs e)
         {
             _settings.ServerPort = (int)numericUpDownSettingsServerTcpPort.Value;
+        }
+
+        private void textBoxSettingsServerPassword_TextChanged(object sender, EventArgs e)
+        {
             _settings.ServerPassword = textBoxSettingsServerPassword.Text;
         }
 
