@@ -167,12 +167,11 @@ namespace RealyBoard
                 {
                     exceptionMessage = "Błąd strony WWW.";
                     taskFailed = true;
-                    return;
                 }
 
                 // Any second line that does not contain the running version, older ones included,
                 // is reported as a new version.
-                if (lines[1].Contains(Assembly.GetExecutingAssembly().GetName().Version.ToString()))
+                else if (lines[1].Contains(Assembly.GetExecutingAssembly().GetName().Version.ToString()))
                     taskNewVersionAvailable = false;
                 else
                     taskNewVersionAvailable = true;
