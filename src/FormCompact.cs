@@ -105,8 +105,11 @@ namespace RealyBoard
                     this.Hide();
                 }
             }
-            else
+            else if (!CanClose)
             {
+                // Application.Exit closes this window again, and Mono's does not stop that from
+                // coming back here.
+                CanClose = true;
                 _fm.serverControl1.Enabled = false;
                 Application.Exit();
             }

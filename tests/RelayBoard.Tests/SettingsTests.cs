@@ -104,5 +104,11 @@ public class SettingsTests : UiTest
         form = Start(s => s.CloseToTray = false);
         form.Close();
         Assert.True(form.IsDisposed);
+
+        form = Start(s => s.CloseToTray = false);
+        form.toolStripMenuItemCompact.PerformClick();
+        form.formCompact.Close();
+        Assert.True(form.IsDisposed);
+        Assert.True(form.formCompact.IsDisposed);
     }
 }
