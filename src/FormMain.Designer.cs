@@ -349,12 +349,12 @@ namespace RealyBoard
             // 
             this.comboBoxComPort.Location = new System.Drawing.Point(290, 109);
             this.comboBoxComPort.Name = "comboBoxComPort";
-            this.comboBoxComPort.Size = new System.Drawing.Size(100, 21);
+            this.comboBoxComPort.Size = new System.Drawing.Size(80, 21);
             this.comboBoxComPort.TabIndex = 2;
             // 
             // buttonConnect
             // 
-            this.buttonConnect.Location = new System.Drawing.Point(396, 107);
+            this.buttonConnect.Location = new System.Drawing.Point(376, 107);
             this.buttonConnect.Name = "buttonConnect";
             this.buttonConnect.Size = new System.Drawing.Size(80, 23);
             this.buttonConnect.TabIndex = 3;
@@ -365,7 +365,7 @@ namespace RealyBoard
             // labelBoardStatus
             // 
             this.labelBoardStatus.AutoSize = true;
-            this.labelBoardStatus.Location = new System.Drawing.Point(482, 112);
+            this.labelBoardStatus.Location = new System.Drawing.Point(462, 112);
             this.labelBoardStatus.Name = "labelBoardStatus";
             this.labelBoardStatus.Text = "Disconnected";
             // 

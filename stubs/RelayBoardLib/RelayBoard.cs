@@ -14,7 +14,7 @@ namespace RelayBoardLib
         public void Open(string portName)
         {
             if (string.IsNullOrEmpty(portName))
-                throw new ArgumentException("No COM port was chosen.", "portName");
+                throw new ArgumentException("No port chosen.");
             PortName = portName;
             IsOpen = true;
         }
