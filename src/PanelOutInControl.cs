@@ -65,8 +65,9 @@ namespace RealyBoard
         } //refreshControls
 
         /// <summary>
-        /// Moves only relay buttons 1-4 and keeps their Y. Columns sit 137 px apart (131 width plus
-        /// 6 gap): 6, 143, 280, 417. True puts relay 1 at the right, as the designer layout does.
+        /// Moves relay buttons 1-4 and their description boxes, each keeping its Y. Columns sit 137 px
+        /// apart (131 width plus 6 gap): 6, 143, 280, 417.
+        /// True puts relay 1 at the right, as the designer layout does.
         /// </summary>
         private void _setOrientationToPhisical(Boolean value) {
             if (value) {
@@ -80,6 +81,10 @@ namespace RealyBoard
                 checkBoxRelay3.Location = new Point(280, checkBoxRelay3.Location.Y);
                 checkBoxRelay4.Location = new Point(417, checkBoxRelay4.Location.Y);
             }
+            textBoxDescOut1.Location = new Point(checkBoxRelay1.Location.X, textBoxDescOut1.Location.Y);
+            textBoxDescOut2.Location = new Point(checkBoxRelay2.Location.X, textBoxDescOut2.Location.Y);
+            textBoxDescOut3.Location = new Point(checkBoxRelay3.Location.X, textBoxDescOut3.Location.Y);
+            textBoxDescOut4.Location = new Point(checkBoxRelay4.Location.X, textBoxDescOut4.Location.Y);
         } //setOrientationToPhisical
     }
 }

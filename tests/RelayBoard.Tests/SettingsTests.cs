@@ -24,6 +24,8 @@ public class SettingsTests : UiTest
         Assert.Equal("Pump", form.checkBoxesRelays[0].Text);
         Assert.Equal("Pump", form.formCompact.checkBoxes[0].Text);
         Assert.Equal("Water", form.panelOutInControl1.textBoxesDescOut[0].Text);
+        Assert.Equal(form.checkBoxesRelays[0].Left, form.panelOutInControl1.textBoxesDescOut[0].Left);
+        Assert.True(form.panelOutInControl1.textBoxesDescOut[0].Bottom <= form.checkBoxesRelays[0].Top);
 
         Assert.True(relays.Columns["Shortcut"].ReadOnly);
         Setting(form, "Fixed Shortcuts").Checked = false;
