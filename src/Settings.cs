@@ -45,10 +45,12 @@ namespace RealyBoard
 
         public Settings()
         {
-            // Slots start null and are filled by SetDefault. Its loop indexes both arrays by
-            // relaySettings.Length, so the two arrays must stay the same length.
+            // The slots are filled by SetDefault. Its loop indexes both arrays by
+            // relaySettings.Length, so the two arrays must stay the same length. XmlSerializer
+            // builds through this constructor, so what a file lacks keeps its default.
             relaySettings = new RelaySetting[8];
             inputSettings = new InputSetting[8];
+            SetDefault();
         }
 
         public void SetDefault()
@@ -149,11 +151,15 @@ namespace RealyBoard
             settings.SetDefault();
 
             // The result is built by the parameterless constructor, so members missing from the
-            // file keep their field initializer values. If an array element is absent, its eight
-            // constructor slots stay null.
-            settings = (Settings)serializer.Deserialize(reader);
-
-            reader.Close();
+            // file keep their SetDefault values.
+            try
+            {
+                settings = (Settings)serializer.Deserialize(reader);
+            }
+            finally
+            {
+                reader.Close();
+            }
 
             // CompactWindowSize is a field, so its Width can be changed in place. A saved size of
             // 300 by 80 loads as 340 by 98.

@@ -1,4 +1,5 @@
 using System.Drawing;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using RealyBoard;
@@ -112,5 +113,16 @@ public class SettingsTests : UiTest
         form.formCompact.Close();
         Assert.True(form.IsDisposed);
         Assert.True(form.formCompact.IsDisposed);
+    }
+
+    [Fact]
+    public void AnOlderFileKeepsTheDefaultsOfWhatItLacks()
+    {
+        File.WriteAllText(SettingsFile, "<Settings xmlns=\"RelayBoard Settings\"><ServerPort>12000</ServerPort></Settings>");
+        FormMain form = Restart(null);
+        Assert.Equal(12000, form.numericUpDownSettingsServerTcpPort.Value);
+        Assert.True(Setting(form, "Fixed Shortcuts").Checked);
+        Assert.Equal("English", form.comboBoxLanguage.SelectedItem);
+        Assert.Equal("Relay 1", form.checkBoxesRelays[0].Text);
     }
 }
