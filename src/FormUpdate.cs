@@ -184,8 +184,15 @@ namespace RealyBoard
                 taskFailed = true;
             }
 
-            // Invoke blocks until ProcessData has finished on the UI thread.
-            this.Invoke(new ProcessDataCallback(ProcessData));
+            // Invoke blocks until ProcessData has finished on the UI thread. A window closed
+            // before the answer came has nothing to show it in.
+            try
+            {
+                this.Invoke(new ProcessDataCallback(ProcessData));
+            }
+            catch (InvalidOperationException)
+            {
+            }
 
             // This is set only after the UI is updated. SetLanguage uses it to choose between the
             // waiting texts and the result texts.

@@ -6,6 +6,7 @@ using System.Net.Sockets;
 using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Text;
+using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using RealyBoard;
@@ -22,6 +23,20 @@ public class UpdateTests : UiTest
     /// </summary>
     private static FormUpdate Check(string file, bool automatic = false)
     {
+        Serve(file, null);
+        var form = new FormUpdate(new Language());
+        if (!automatic) form.Show();
+        form.CheckForUpdate(automatic);
+        Label comment = Find<Label>(form, "labelComment");
+        Pump(() => comment.Text != "Checking for update...");
+        return form;
+    }
+
+    /// <summary>
+    /// Answers once with the file, after the given event is set when there is one.
+    /// </summary>
+    private static void Serve(string file, ManualResetEventSlim answer)
+    {
         var listener = new TcpListener(IPAddress.Loopback, 0);
         listener.Start();
         WebRequest.DefaultWebProxy = new WebProxy("127.0.0.1", ((IPEndPoint)listener.LocalEndpoint).Port);
@@ -32,6 +47,7 @@ public class UpdateTests : UiTest
                     NetworkStream stream = client.GetStream();
                     var reader = new StreamReader(stream);
                     while (reader.ReadLine() != "") { }
+                    if (answer != null) answer.Wait();
                     byte[] body = Encoding.UTF8.GetBytes(file);
                     byte[] head = Encoding.ASCII.GetBytes("HTTP/1.0 200 OK\r\nContent-Length: " + body.Length + "\r\n\r\n");
                     stream.Write(head, 0, head.Length);
@@ -39,13 +55,6 @@ public class UpdateTests : UiTest
                 }
                 listener.Stop();
             });
-
-        var form = new FormUpdate(new Language());
-        if (!automatic) form.Show();
-        form.CheckForUpdate(automatic);
-        Label comment = Find<Label>(form, "labelComment");
-        Pump(() => comment.Text != "Checking for update...");
-        return form;
     }
 
     private static string Version
@@ -96,5 +105,22 @@ public class UpdateTests : UiTest
                 Pump(() => File.Exists(opened) && File.ReadAllText(opened) != "");
                 Assert.Equal(link[1] + "\n", File.ReadAllText(opened));
             }
+    }
+
+    [Fact]
+    public void ClosingTheWindowBeforeTheAnswerLeavesTheCheckToEndQuietly()
+    {
+        var answer = new ManualResetEventSlim();
+        Serve(Guid + "\n" + Version + "\n", answer);
+        var form = new FormUpdate(new Language());
+        Func<string, object> field = name =>
+            typeof(FormUpdate).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+        form.Show();
+        form.CheckForUpdate(false);
+        Find<Button>(form, "buttonClose").PerformClick();
+        answer.Set();
+        Assert.True(((Thread)field("t")).Join(5000));
+        // The worker's last step, after the result would have been shown, is reached.
+        Assert.True((bool)field("isTaskFinished"));
     }
 }
