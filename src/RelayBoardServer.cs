@@ -41,6 +41,9 @@ namespace RealyBoard
         void FormMain_onRelayStatusChanged(object sender, FormMain.RelayStatusChangedEventArgs e)
         {
 
+            // Clients are added and removed on other threads, so the list is locked while it is
+            // read or changed.
+            lock (_listRBSHC)
             foreach (RelayBoardServerHandleClient rbshc in _listRBSHC)
             {
                 try
@@ -60,6 +63,7 @@ namespace RealyBoard
         public void Start()
         {
             if (_listRBSHC != null)
+            lock (_listRBSHC)
             {
                 foreach (RelayBoardServerHandleClient rbshc in _listRBSHC)
                 {
@@ -98,7 +102,7 @@ namespace RealyBoard
                     TcpClient client = _socketServer.AcceptTcpClient();
                     RelayBoardServerHandleClient rbshc = new RelayBoardServerHandleClient(this, _formMain);
                     rbshc.StartClient(client);
-                    _listRBSHC.Add(rbshc);
+                    lock (_listRBSHC) _listRBSHC.Add(rbshc);
                     RelayBoardServerNotifier.ActiveClients(_listRBSHC.Count);
                 }
                 catch(Exception)
@@ -107,12 +111,14 @@ namespace RealyBoard
                 }
 
             }
+            // Stop may have run before the listener was made, so it is stopped here as well.
+            _socketServer.Stop();
             RelayBoardServerNotifier.SetStatus(ServerStatus.Off, "Turned Off.");
         }
 
         public void RemoveSocket(RelayBoardServerHandleClient rbshc)
         {
-            _listRBSHC.Remove(rbshc);
+            lock (_listRBSHC) _listRBSHC.Remove(rbshc);
             RelayBoardServerNotifier.ActiveClients(_listRBSHC.Count);
         }
 
@@ -130,6 +136,7 @@ namespace RealyBoard
             catch{}
 
             // Each handler is stopped on its own, so one failure does not skip the rest.
+            lock (_listRBSHC)
             foreach (RelayBoardServerHandleClient rbshc in _listRBSHC)
             {
                 try

@@ -126,10 +126,14 @@ namespace RealyBoard
                 seed2 = _sha512Managed.ComputeHash(seed2);
                 _seed = ByteArrayToHexString(seed2);
 
-                // Send Seed
-                _writer.WriteLine("RelayBoardServer.Ver. 1.0.0");
-                _writer.WriteLine("Hash " + _seed);
-                _writer.Flush();
+                // Send Seed. Relay changes may already be pushed to this client from the UI
+                // thread, so the writer is locked here as in SendLineToSocket.
+                lock (this)
+                {
+                    _writer.WriteLine("RelayBoardServer.Ver. 1.0.0");
+                    _writer.WriteLine("Hash " + _seed);
+                    _writer.Flush();
+                }
                 _rbServer.RelayBoardServerNotifier.BlinkTx();
 
                 // Get auth hash
@@ -142,8 +146,11 @@ namespace RealyBoard
                 if (parts.Length != 2 || parts[0] != "AuthHash")
                 {
                     _rbServer.RelayBoardServerNotifier.ReportAction(_remoteIpAddress, ActionToReport.ErrorClientProtocolError);
-                    _writer.WriteLine("AuthStatus ERROR");
-                    _writer.Flush();
+                    lock (this)
+                    {
+                        _writer.WriteLine("AuthStatus ERROR");
+                        _writer.Flush();
+                    }
                     _rbServer.RelayBoardServerNotifier.BlinkTx();
                     return false;
                 }
@@ -165,9 +172,12 @@ namespace RealyBoard
 
                 // Report status
                 _rbServer.RelayBoardServerNotifier.ReportAction(_remoteIpAddress, ActionToReport.StatusClientConnected);
-                _writer.WriteLine("AuthStatus OK");
-                _writer.WriteLine("RepCount 1");
-                _writer.Flush();
+                lock (this)
+                {
+                    _writer.WriteLine("AuthStatus OK");
+                    _writer.WriteLine("RepCount 1");
+                    _writer.Flush();
+                }
                 _rbServer.RelayBoardServerNotifier.BlinkTx();
                 return true;
 
@@ -224,7 +234,8 @@ namespace RealyBoard
             }
             catch (Exception)
             {
-                // Ignore
+                // The socket is closed here too when the read or a command failed.
+                _clientSocket.Close();
             }
             // Relays are released before the handler leaves the server's list, so a disconnect
             // never leaves this client's relays held.
@@ -332,7 +343,7 @@ namespace RealyBoard
         public string CMDSetPressed(string arguments)
         {
             int[] args = StringArgsToIntArray(arguments);
-            if (args.Length < 2)
+            if (args == null || args.Length < 2)
             {
                 return null;
             }
@@ -354,7 +365,7 @@ namespace RealyBoard
         public string CMDSetReleased(string arguments)
         {
             int[] args = StringArgsToIntArray(arguments);
-            if (args.Length < 2)
+            if (args == null || args.Length < 2)
             {
                 return null;
             }
@@ -379,7 +390,7 @@ namespace RealyBoard
         public string CMDSetState(string arguments)
         {
             int[] args = StringArgsToIntArray(arguments);
-            if (args.Length != 2)
+            if (args == null || args.Length != 2)
             {
                 return null;
             }
@@ -400,7 +411,7 @@ namespace RealyBoard
         public string CMDGetName(string arguments)
         {
             int[] args = StringArgsToIntArray(arguments);
-            if (args.Length > 1)
+            if (args == null || args.Length > 1)
             {
                 return null;
             }
@@ -408,12 +419,12 @@ namespace RealyBoard
             {
                 return null;
             }
-            // Board name and the eight relay names are separated by NUL characters. Newlines
-            // become spaces so the reply stays on one line.
+            // Board name and the eight relay names are separated by NUL characters. Line breaks,
+            // "\n" or "\r\n", become spaces so the reply stays on one line.
             string result = CmdRepNames + " 0 " + _formMain.BoardName() + "\0";
             for (int i = 0; i < 8; i++)
             {
-                result += _formMain.RelayName(i).Replace("\n", " ") + "\0";
+                result += _formMain.RelayName(i).Replace("\r", "").Replace("\n", " ") + "\0";
             }
             return result;
         }
@@ -422,7 +433,7 @@ namespace RealyBoard
         public string CMDGetAstab(string arguments)
         {
             int[] args = StringArgsToIntArray(arguments);
-            if (args.Length > 1)
+            if (args == null || args.Length > 1)
             {
                 return null;
             }

@@ -82,6 +82,9 @@ namespace RealyBoard
         public void Init(FormMain fm)
         {
             _fm = fm;
+            // The wrappers below need this control's handle to tell the server's threads from the
+            // UI thread, also while the server tab has never been shown.
+            IntPtr handle = Handle;
         }
 
         /// <summary>

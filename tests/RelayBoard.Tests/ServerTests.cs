@@ -5,6 +5,7 @@ using System.Net.Sockets;
 using System.Security.Cryptography;
 using System.Text;
 using System.Linq;
+using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using RealyBoard;
@@ -89,10 +90,16 @@ public class ServerTests : UiTest
                 s.relaySettings[0].RelayName = "Pump";
                 s.relaySettings[3].Astabile = true;
             });
+        var sessions = Find<Label>(form.serverControl1, "labelActiveSessionsValue");
+        int shownOn = 0;
+        sessions.TextChanged += (sender, e) => shownOn = Thread.CurrentThread.ManagedThreadId;
         using (var client = new Client(port))
         {
             Assert.Equal("AuthStatus OK", client.Login("secret"));
             Assert.Equal("RepCount 1", client.Line());
+            // The server's threads report on the window's thread, the Server tab unseen.
+            Assert.Equal("1", sessions.Text);
+            Assert.Equal(Thread.CurrentThread.ManagedThreadId, shownOn);
             Assert.Equal("RepState 0 0", client.Ask("GetState"));
             Assert.Equal("RepNames 0 \0Pump\0Relay 2\0Relay 3\0Relay 4\0Relay 5\0Relay 6\0Relay 7\0Relay 8\0",
                          client.Ask("GetNames"));
@@ -153,5 +160,31 @@ public class ServerTests : UiTest
             Assert.Equal("RepState 0 4", client.Ask("SetPress 0 8\nGetState"));
         }
         Pump(() => !form.checkBoxesRelays[2].Checked);
+    }
+
+    [Fact]
+    public void EveryRelayChangeReachesTheClientsWhileOthersComeAndGo()
+    {
+        int port = FreePort();
+        FormMain form = Start(s => { s.ServerPort = port; s.EnableServerOnStart = true; });
+        using (var client = new Client(port))
+        {
+            client.Login("");
+            client.Line();
+            Task others = Task.Run(() =>
+                {
+                    for (int i = 0; i < 40; i++)
+                        new TcpClient("127.0.0.1", port).Close();
+                });
+            // The clients' threads go on as soon as the window has run their calls.
+            for (int i = 0; i < 400; i++)
+            {
+                Application.DoEvents();
+                form.checkBoxesRelays[0].Checked = i % 2 == 0;
+            }
+            for (int i = 0; i < 400; i++)
+                Assert.Equal("RepState 0 " + (i + 1) % 2, client.Line());
+            others.Wait();
+        }
     }
 }
