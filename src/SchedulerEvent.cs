@@ -58,9 +58,8 @@ namespace RealyBoard
         }
 
         /// <summary>
-        /// Column 2 is rewritten by Date for Once events and by DayOfWeek for Cyclic ones, so this
-        /// must be set first. XmlSerializer assigns members in declaration order, so keep this
-        /// property above those two.
+        /// Column 2 shows the date for Once events and the day cycle for Cyclic ones; Date and
+        /// DayOfWeek rewrite it only for their own type.
         /// </summary>
         public SchedulerTypeEnum SchedulerType
         {
@@ -72,11 +71,11 @@ namespace RealyBoard
                 {
                     case SchedulerTypeEnum.Once:
                         ListViewItem.SubItems[1].Text = FormMain.CurrentLanguage.SchedulerTypeOnce;
-                        ListViewItem.SubItems[2].Text = FormMain.CurrentLanguage.GetCycleString(_dayOfWeek);
+                        ListViewItem.SubItems[2].Text = _date.Date.ToString(CultureInfo.CurrentCulture.DateTimeFormat.ShortDatePattern);
                         break;
                     case SchedulerTypeEnum.Cyclic:
                         ListViewItem.SubItems[1].Text = FormMain.CurrentLanguage.SchedulerTypeEveryday;
-                        ListViewItem.SubItems[2].Text = CultureInfo.CurrentCulture.DateTimeFormat.DayNames[(int)value];
+                        ListViewItem.SubItems[2].Text = FormMain.CurrentLanguage.GetCycleString(_dayOfWeek);
                         break;
                     default:
                         throw new ArgumentOutOfRangeException("value");

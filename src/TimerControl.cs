@@ -94,8 +94,9 @@ namespace RealyBoard
             {
                 repeatCount = 0;
                 timer1.Stop();
-                dateTimePickerInterval.MinDate = DateTime.Parse("1753-01-01 00:00:01");
-                dateTimePickerOnTime.MinDate = DateTime.Parse("1753-01-01 00:00:01");
+                // One second into the pickers' own day, as in the constructor.
+                dateTimePickerInterval.MinDate = _dateTimeIntervalOld.Date.AddSeconds(1);
+                dateTimePickerOnTime.MinDate = _dateTimeOnOld.Date.AddSeconds(1);
                 dateTimePickerInterval.Value = _dateTimeIntervalOld;
                 dateTimePickerOnTime.Value = _dateTimeOnOld;
             }
