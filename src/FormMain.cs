@@ -64,10 +64,7 @@ namespace RealyBoard
             if (File.Exists(Path.Combine(Folder, "Settings.xml")))
                 _settings = Settings.Load(Path.Combine(Folder, "Settings.xml"));
             else
-            {
                 _settings = new Settings();
-                _settings.SetDefault();
-            }
 
             checkBoxesRelays = panelOutInControl1.checkBoxesRelays;
             formCompact = new FormCompact(this, _settings);

@@ -24,7 +24,6 @@ public abstract class UiTest : IDisposable
     protected FormMain Start(Action<Settings> change = null)
     {
         var settings = new Settings();
-        settings.SetDefault();
         settings.CheckForUpdateOnStart = false;
         if (change != null) change(settings);
         settings.Save(SettingsFile);
