@@ -15,12 +15,12 @@ namespace RealyBoard
         /// 10 ticks, roughly 100 ms, then goes back to green. A counter equal to this value means
         /// no blink is running.
         /// </summary>
-        private const int bLINK_COUNTER__MAX = 10;
+        private const int BlinkCounterMax = 10;
 
         private FormMain _fm;
         public DateTime currentDateTime;
-        private int _blinkTxCounter = bLINK_COUNTER__MAX; // Blink Tx counter (in 10 x ms periods), set bLINK_COUNTER__MAX to suspend
-        private int _blinkRxCounter = bLINK_COUNTER__MAX; // Blink Rx counter (in 10 x ms periods), set bLINK_COUNTER__MAX to suspend
+        private int _blinkTxCounter = BlinkCounterMax; // Blink Tx counter (in 10 x ms periods), set BlinkCounterMax to suspend
+        private int _blinkRxCounter = BlinkCounterMax; // Blink Rx counter (in 10 x ms periods), set BlinkCounterMax to suspend
 
         private RelayBoardServer _relayBoardServer;
 
@@ -36,17 +36,17 @@ namespace RealyBoard
         /// </summary>
         private void timer_Tick(object sender, EventArgs e)
         {
-            if (_blinkRxCounter < bLINK_COUNTER__MAX)
+            if (_blinkRxCounter < BlinkCounterMax)
             {
                 _blinkRxCounter++;
-                if (_blinkRxCounter == bLINK_COUNTER__MAX)
+                if (_blinkRxCounter == BlinkCounterMax)
                     pictureBoxServerRx.Image = Resources.StatusGreen;
             }
 
-            if (_blinkTxCounter < bLINK_COUNTER__MAX)
+            if (_blinkTxCounter < BlinkCounterMax)
             {
                 _blinkTxCounter++;
-                if (_blinkTxCounter == bLINK_COUNTER__MAX)
+                if (_blinkTxCounter == BlinkCounterMax)
                     pictureBoxServerTx.Image = Resources.StatusGreen;
             }
         }
@@ -144,8 +144,8 @@ namespace RealyBoard
                     pictureBoxServerStatus.Image = Resources.StatusGray;
                     // Resetting to the maximum cancels a blink cut short by stopping, so it does
                     // not resume when the timer runs again.
-                    _blinkRxCounter = bLINK_COUNTER__MAX;
-                    _blinkTxCounter = bLINK_COUNTER__MAX;
+                    _blinkRxCounter = BlinkCounterMax;
+                    _blinkTxCounter = BlinkCounterMax;
                     if( _relayBoardServer != null)
                             _relayBoardServer.Stop();
                     _relayBoardServer = null;
@@ -264,7 +264,7 @@ namespace RealyBoard
             toolTipServer.SetToolTip(pictureBoxServerStatus, text);
         }
 
-        #region Tread safe depletes
+        #region Thread safe delegates
 
         /// <summary>
         /// These wrappers may be called from server threads. Invoke blocks the caller until the UI
