@@ -76,7 +76,6 @@ namespace RealyBoard
             listView1.Columns.Add("IP", 100, HorizontalAlignment.Left);
             listView1.Columns.Add("Event", 70, HorizontalAlignment.Left);
             listView1.Columns.Add("Message", 200, HorizontalAlignment.Left);
-            new Language();
         }
 
         public void Init(FormMain fm)
