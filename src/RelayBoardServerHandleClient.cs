@@ -116,15 +116,15 @@ namespace RealyBoard
 
                 // Generate seed
 
-                byte[] seed2 = new byte[64];
+                byte[] seedBytes = new byte[64];
                 using (RandomNumberGenerator rng = RandomNumberGenerator.Create())
                 {
-                    rng.GetBytes(seed2);
+                    rng.GetBytes(seedBytes);
                 }
                 // The 64 random bytes are hashed, so the seed sent is always a 128-character
                 // uppercase hex string.
-                seed2 = _sha512Managed.ComputeHash(seed2);
-                _seed = ByteArrayToHexString(seed2);
+                seedBytes = _sha512Managed.ComputeHash(seedBytes);
+                _seed = ByteArrayToHexString(seedBytes);
 
                 // Send Seed. Relay changes may already be pushed to this client from the UI
                 // thread, so the writer is locked here as in SendLineToSocket.
@@ -160,9 +160,9 @@ namespace RealyBoard
                 // The expected answer is the SHA-512 of the password followed by the seed text, in
                 // uppercase hex. The compare is case-sensitive, so lowercase hex from the client
                 // is rejected.
-                byte[] seed3 = _sha512Managed.ComputeHash(RelayBoardServer.MyEncoder.GetBytes(confirmationHash));
-                string seed4 = ByteArrayToHexString(seed3);
-                if (parts[1] != seed4)
+                byte[] expectedHashBytes = _sha512Managed.ComputeHash(RelayBoardServer.MyEncoder.GetBytes(confirmationHash));
+                string expectedHash = ByteArrayToHexString(expectedHashBytes);
+                if (parts[1] != expectedHash)
                 {
                     _rbServer.RelayBoardServerNotifier.ReportAction(_remoteIpAddress, ActionToReport.ErrorClientWrongPassword);
                     SendLineToSocket("AuthStatus Wrong Password");
