@@ -335,9 +335,7 @@ namespace RealyBoard
 
         public string GetRelayStateString()
         {
-            var cbState = (string)CmdRepState.Clone();
-            cbState += " 0 " + _formMain.CheckBoxes;
-            return cbState;
+            return CmdRepState + " 0 " + _formMain.CheckBoxes;
         }
         // SetPress 0 0
         public string CMDSetPressed(string arguments)
