@@ -162,8 +162,8 @@ namespace RealyBoard
 
             for (int i = 0; i < checkBoxes.Length / 2; i++)
             {
-                left = (int)((width + spaceHorizontal) * i + spaceHorizontal);
-                top = (int)(spaceVertical);
+                left = (width + spaceHorizontal) * i + spaceHorizontal;
+                top = spaceVertical;
 
                 checkBoxes[i].Location = new System.Drawing.Point(left, top);
                 checkBoxes[i].Size = new System.Drawing.Size(width, height);
@@ -172,8 +172,8 @@ namespace RealyBoard
             // Boxes 4..7 fill the second row from left to right, under boxes 0..3.
             for (int i = 0; i < checkBoxes.Length / 2; i++)
             {
-                left = (int)((width + spaceHorizontal) * i + spaceHorizontal);
-                top = (int)(2 * spaceVertical + height);
+                left = (width + spaceHorizontal) * i + spaceHorizontal;
+                top = 2 * spaceVertical + height;
 
                 checkBoxes[i + 4].Location = new System.Drawing.Point(left, top);
                 checkBoxes[i + 4].Size = new System.Drawing.Size(width, height);
