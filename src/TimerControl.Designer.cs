@@ -108,7 +108,7 @@ namespace RealyBoard
             this.checkBoxEnabled.Text = "Enabled";
             this.checkBoxEnabled.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.checkBoxEnabled.UseVisualStyleBackColor = true;
-            this.checkBoxEnabled.CheckedChanged += new System.EventHandler(this.checkBox1_CheckedChanged);
+            this.checkBoxEnabled.CheckedChanged += new System.EventHandler(this.checkBoxEnabled_CheckedChanged);
             // 
             // dateTimePickerOnTime
             // 

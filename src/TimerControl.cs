@@ -55,10 +55,10 @@ namespace RealyBoard
         }
 
         /// <summary>
-        /// Handles checkBoxEnabled. Checking locks the inputs and starts the wait phase, and
+        /// Checking locks the inputs and starts the wait phase, and
         /// unchecking stops the timer and restores the pickers.
         /// </summary>
-        private void checkBox1_CheckedChanged(object sender, EventArgs e)
+        private void checkBoxEnabled_CheckedChanged(object sender, EventArgs e)
         {
             comboBox1.Enabled = dateTimePickerInterval.Enabled = dateTimePickerOnTime.Enabled =
                                         checkBoxRepeat.Enabled = !checkBoxEnabled.Checked;
