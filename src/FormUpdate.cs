@@ -258,9 +258,7 @@ namespace RealyBoard
             // The [0] requires a GuidAttribute on the assembly. Without one, the index throws, and
             // ThreadTask reports a failure.
             GuidAttribute myGuidAttr = (GuidAttribute)assembly.GetCustomAttributes(typeof(GuidAttribute), true)[0];
-            string myGuidValue = myGuidAttr.Value;
-
-            return myGuidValue;
+            return myGuidAttr.Value;
         }
 
         /// <summary>
