@@ -146,11 +146,7 @@ namespace RealyBoard
                 if (parts.Length != 2 || parts[0] != "AuthHash")
                 {
                     _rbServer.RelayBoardServerNotifier.ReportAction(_remoteIpAddress, ActionToReport.ErrorClientProtocolError);
-                    lock (this)
-                    {
-                        _writer.WriteLine("AuthStatus ERROR");
-                        _writer.Flush();
-                    }
+                    SendLineToSocket("AuthStatus ERROR");
                     _rbServer.RelayBoardServerNotifier.BlinkTx();
                     return false;
                 }
